@@ -23,6 +23,7 @@ namespace MergenCloud
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.lblSunucu = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -30,6 +31,8 @@ namespace MergenCloud
             this.label3 = new System.Windows.Forms.Label();
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.button1 = new System.Windows.Forms.Button();
+            this.lblSonYedek = new System.Windows.Forms.Label();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // label1
@@ -83,6 +86,18 @@ namespace MergenCloud
             this.button1.TabIndex = 1;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
+            // lblSonYedek
+            // 
+            this.lblSonYedek.AutoSize = true;
+            this.lblSonYedek.Location = new System.Drawing.Point(12, 232);
+            this.lblSonYedek.Name = "lblSonYedek";
+            this.lblSonYedek.Text = "Son yedekleme: -";
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
             // Frm_Fentador
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -95,6 +110,7 @@ namespace MergenCloud
             this.Controls.Add(this.label3);
             this.Controls.Add(this.listBox1);
             this.Controls.Add(this.button1);
+            this.Controls.Add(this.lblSonYedek);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "Frm_Fentador";
@@ -115,5 +131,7 @@ namespace MergenCloud
         private System.Windows.Forms.Label label3;
         public System.Windows.Forms.ListBox listBox1;
         public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Label lblSonYedek;
+        private System.Windows.Forms.Timer timer1;
     }
 }

@@ -68,7 +68,11 @@ namespace MergenCloud.Tests
                 kutu[i].Text = kutular[i];
             }
             frm_Setup.listBox1.Items.AddRange(dizinler);
-            return MesajlariKapat(Fentador.kayit);
+            List<string> basliklar = MesajlariKapat(Fentador.kayit);
+            // Application.Exit after saving posts a quit message that would end the next dialog
+            // at once: take it off the queue.
+            Application.DoEvents();
+            return basliklar;
         }
     }
 }
