@@ -38,11 +38,11 @@ namespace MergenCloud
                 catch (Exception ex)
                 {
                     // The splash form is TopMost, so it is closed first to keep it from covering
-                    // the error message.
+                    // the error message. It may run on its own thread, so it is closed there.
                     Frm_Splash frm_Splash = (Frm_Splash)Application.OpenForms["Frm_Splash"];
                     if (frm_Splash!=null)
                     {
-                        frm_Splash.Close();
+                        frm_Splash.Invoke(new MethodInvoker(frm_Splash.Close));
                     }
                     MessageBox.Show(ex.Message);
                 }
