@@ -68,9 +68,7 @@ namespace MergenCloud
             {
         
                 // The framework closes the splash screen once this main form is shown.
-                var mainform = new Frm_Fentador();
-
-                MainForm = mainform;
+                MainForm = new Frm_Fentador();
         
             }
         }
