@@ -91,7 +91,7 @@ namespace MergenCloud
                 {
                     if (lineNumber == 0)
                     {
-                        if (line.ToString().Trim().Length > 0)
+                        if (line.Trim().Length > 0)
                         {
                             ftpUrl = "ftp://" + Crypto.DecryptStringAES(line, ca);
                         }
@@ -102,7 +102,7 @@ namespace MergenCloud
                     }
                     if (lineNumber == 1)
                     {
-                        if (line.ToString().Trim().Length > 0)
+                        if (line.Trim().Length > 0)
                         {
                             // The same decrypted line is appended both to username and to
                             // ftpdizin. Because it appends rather than assigns, calling this
@@ -119,7 +119,7 @@ namespace MergenCloud
                     }
                     if (lineNumber == 2)
                     {
-                        if (line.ToString().Trim().Length > 0)
+                        if (line.Trim().Length > 0)
                         {
                             password = password + Crypto.DecryptStringAES(line, ca);
                         }
@@ -130,7 +130,7 @@ namespace MergenCloud
                     }
                     if (lineNumber == 3)
                     {
-                        if (line.ToString().Trim().Length > 0)
+                        if (line.Trim().Length > 0)
                         {
                             saat = Crypto.DecryptStringAES(line, ca);
                         }
@@ -141,7 +141,7 @@ namespace MergenCloud
                     }
                     if (lineNumber == 4)
                     {
-                        if (line.ToString().Trim().Length > 0)
+                        if (line.Trim().Length > 0)
                         {
                             dakika = Crypto.DecryptStringAES(line, ca);
                         }
@@ -200,7 +200,7 @@ namespace MergenCloud
                         // which dosyaolustur writes them.
                         if (lineNumber == 0)
                         {
-                            if (line.ToString().Trim().Length > 0)
+                            if (line.Trim().Length > 0)
                             {
                                 frm_Setup.textBox1.Text = Crypto.DecryptStringAES(line, ca);
                             }
@@ -211,7 +211,7 @@ namespace MergenCloud
                         }
                         if (lineNumber == 1)
                         {
-                            if (line.ToString().Trim().Length > 0)
+                            if (line.Trim().Length > 0)
                             {
                                 frm_Setup.textBox2.Text = Crypto.DecryptStringAES(line, ca);
                             }
@@ -222,7 +222,7 @@ namespace MergenCloud
                         }
                         if (lineNumber == 2)
                         {
-                            if (line.ToString().Trim().Length > 0)
+                            if (line.Trim().Length > 0)
                             {
                                 frm_Setup.textBox3.Text = Crypto.DecryptStringAES(line, ca);
                             }
@@ -233,7 +233,7 @@ namespace MergenCloud
                         }
                         if (lineNumber == 3)
                         {
-                            if (line.ToString().Trim().Length > 0)
+                            if (line.Trim().Length > 0)
                             {
                                 frm_Setup.textBox5.Text = Crypto.DecryptStringAES(line, ca);
                             }
@@ -244,7 +244,7 @@ namespace MergenCloud
                         }
                         if (lineNumber == 4)
                         {
-                            if (line.ToString().Trim().Length > 0)
+                            if (line.Trim().Length > 0)
                             {
                                 frm_Setup.textBox6.Text = Crypto.DecryptStringAES(line, ca);
                             }
